@@ -10,9 +10,10 @@ public class Exitpause : MonoBehaviour {
     void OnClick()
     {
         print("thoat");
-        // Hides the pause dialog and clears the flag before leaving the scene.
+        // Hides the pause dialog, clears the flag and lets time run again before leaving the scene.
         GameObject.Find("Controller_button").GetComponent<EnableButton>().state = false;
         PauseScript.ispause = false;
+        Time.timeScale = 1;
         Application.LoadLevel("Menu");
     }
 }

@@ -102,6 +102,7 @@ public class GameTests
 		Assert.False(PauseScript.ispause);
 		Program.Frame(0);
 		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
