@@ -30,10 +30,10 @@ public class Menu : MonoBehaviour
 
             // Only on the very first menu load, an Ads prefab from Resources is added beside this
             // object.
-            Object creditScreen = Resources.Load("Prefabs/Ads");
-            if (creditScreen)
+            Object adsScreen = Resources.Load("Prefabs/Ads");
+            if (adsScreen)
             {
-                GameObject screen = Instantiate(creditScreen) as GameObject;
+                GameObject screen = Instantiate(adsScreen) as GameObject;
                 screen.transform.parent = transform.parent;
                 Debug.Log("2");
             }
